@@ -68,14 +68,12 @@ public class metabolic_Sprike : MonoBehaviour
             {
                 coll.enabled = true;
                 // Keeps the material's RGB and changes only alpha.
-                Color temc = new Color(sprite.material.color.r, sprite.material.color.g, sprite.material.color.b, 1);
-                sprite.material.SetColor("_Color", (temc));
+                sprite.material.SetColor("_Color", new Color(sprite.material.color.r, sprite.material.color.g, sprite.material.color.b, 1));
             }
             else
             {
                 coll.enabled = false;
-                Color temc = new Color(sprite.material.color.r, sprite.material.color.g, sprite.material.color.b, 0.4f);
-                sprite.material.SetColor("_Color", (temc));
+                sprite.material.SetColor("_Color", new Color(sprite.material.color.r, sprite.material.color.g, sprite.material.color.b, 0.4f));
 
             }
 
@@ -86,14 +84,12 @@ public class metabolic_Sprike : MonoBehaviour
             if (!UIManager.isRed)
             {
                 coll.enabled = true;
-                Color temc = new Color(sprite.material.color.r, sprite.material.color.g, sprite.material.color.b, 1);
-                sprite.material.SetColor("_Color", (temc));
+                sprite.material.SetColor("_Color", new Color(sprite.material.color.r, sprite.material.color.g, sprite.material.color.b, 1));
             }
             else
             {
                 coll.enabled = false;
-                Color temc = new Color(sprite.material.color.r, sprite.material.color.g, sprite.material.color.b, 0.4f);
-                sprite.material.SetColor("_Color", (temc));
+                sprite.material.SetColor("_Color", new Color(sprite.material.color.r, sprite.material.color.g, sprite.material.color.b, 0.4f));
             }
         }
     }
