@@ -51,7 +51,7 @@ namespace UnityEngine
     {
         public Color color = new Color(1, 1, 1, 1);
 
-        public void SetColor(string name, Color value) => color = name == "_Color" ? value : color;
+        public void SetColor(string name, Color value) => color = value;
     }
 
     public class Sprite
